@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SytaVio;
-using SytaVio.Web.AppLogic;
 
 namespace SytaVio.Web.MySQL
 {
