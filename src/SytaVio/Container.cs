@@ -22,5 +22,10 @@ namespace SytaVio
         public TypeCode Type { get { return _Type; } }
         public object Value { get { return _Value; } }
         public string Name { get { return _Name; } }
+
+        /// <summary>
+        /// The value as an integer.
+        /// </summary>
+        public int geti { get { return Convert.ToInt32(_Value); } }
     }
 }
