@@ -12,7 +12,8 @@ namespace LorvaDor.Tests
     /// Plays the operator at the program's windows: from a thread of its own it waits for
     /// each expected window in turn and acts in it on the window's own thread, as a click would
     /// arrive. A modal window that no step expects fails the test and is closed, so that a test
-    /// never hangs on it. Messages holds the text of every message box answered.
+    /// never hangs on it. A new Operator stops the one before it, which a failed test left running.
+    /// Messages holds the text of every message box answered.
     /// </summary>
     public class Operator
     {
@@ -26,11 +27,14 @@ namespace LorvaDor.Tests
         public readonly List<string> Messages = new List<string>();
         private readonly Step[] steps;
         private readonly Thread thread;
-        private volatile bool finished;
+        private volatile bool finished, stopped;
+        private static Operator current;
         private string failure;
 
         public Operator(params Step[] steps)
         {
+            if (current != null) current.stopped = true;
+            current = this;
             this.steps = steps;
             thread = new Thread(run) { IsBackground = true };
             thread.Start();
@@ -126,9 +130,10 @@ namespace LorvaDor.Tests
         {
             int next = 0;
             DateTime deadline = DateTime.Now.AddSeconds(30);
-            while (next < steps.Length || !finished)
+            while (!stopped && (next < steps.Length || !finished))
             {
                 Thread.Sleep(50);
+                if (stopped) return;
                 if (next < steps.Length && DateTime.Now > deadline)
                 {
                     failure = failure ?? "no window to " + steps[next].Name;
