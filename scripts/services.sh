@@ -29,8 +29,8 @@ for db in lorvador lorvador_test; do
 done
 
 ftp_root=/var/lib/lorvador/ftp
+$sudo mkdir -p "$ftp_root/tests"
 if ! (exec 3<>/dev/tcp/127.0.0.1/2121) 2>/dev/null; then
-  $sudo mkdir -p "$ftp_root"
   $sudo setsid nohup /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -u lorvador -P lorvador \
     -d "$ftp_root" -w >/dev/null 2>&1 < /dev/null &
   for _ in $(seq 30); do (exec 3<>/dev/tcp/127.0.0.1/2121) 2>/dev/null && break; sleep 1; done

@@ -37,7 +37,7 @@ namespace LorvaDor.Tests
             typeof(Program).Assembly.EntryPoint.Invoke(null, null);
             op.Done();
             Assert.True(Directory.Exists(App.DataPath));
-            Assert.Equal("ftp://127.0.0.1:2121/", App.FtpRoot);
+            Assert.Equal("ftp://127.0.0.1:2121/tests/", App.FtpRoot);
         }
 
         [Fact]
