@@ -1,7 +1,9 @@
+using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
 using AppLogic.Forms;
 using SytaVio.Web.MySQL;
 
@@ -127,7 +129,8 @@ namespace LorvaDor
                 
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    List<OUSER> _List = OUSER.getObjects("where active=1 and email='" + escapeValue(frm.User) + "' and password='" + escapeValue(frm.Password) + "'");
+                    List<OUSER> _List = OUSER.getObjects("where active=1 and email='" + escapeValue(frm.User) + "'");
+                    _List = _List.FindAll(u => checkPassword(u, frm.Password));
 
                     if (_List.Count > 0)
                     {
@@ -146,6 +149,35 @@ namespace LorvaDor
             MessageBox.Show("no");
 
             return false;
+        }
+
+        /// <summary>
+        /// A password is stored as "PBKDF2:" + salt + ":" + hash (Base64; SHA-256, 100000 rounds).
+        /// </summary>
+        private static string hashPassword(string password, byte[] salt)
+        {
+            using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, 100000, HashAlgorithmName.SHA256))
+                return "PBKDF2:" + Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(pbkdf2.GetBytes(32));
+        }
+
+        /// <summary>
+        /// Checks the password against the user's stored hash. A password still stored as plain text
+        /// (put in by hand) is compared as it is and, when it matches, replaced by its hash.
+        /// </summary>
+        private static bool checkPassword(OUSER user, string password)
+        {
+            string[] parts = user.PASSWORD.Split(':');
+            if (parts.Length == 3 && parts[0] == "PBKDF2")
+                return hashPassword(password, Convert.FromBase64String(parts[1])) == user.PASSWORD;
+            if (user.PASSWORD != password)
+                return false;
+
+            byte[] salt = new byte[16];
+            using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+                random.GetBytes(salt);
+            user.PASSWORD = hashPassword(password, salt);
+            user.update();
+            return true;
         }
 
         public static void loadPhoneTypes()

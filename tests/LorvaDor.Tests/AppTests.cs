@@ -48,6 +48,12 @@ namespace LorvaDor.Tests
             Assert.True(App.login());
             op.Done();
             Assert.Equal(id, App.CurrentUser.ID_USER);
+
+            // The password is kept hashed from the first log-in on, and checked in its case.
+            Assert.StartsWith("PBKDF2:", OUSER.getObjectByID(id).PASSWORD);
+            op = new Operator(Operator.LogIn("ana@example.com", "SECRETO"), Operator.LogIn("ana@example.com", "secreto"));
+            Assert.True(App.login());
+            op.Done();
         }
 
         [Fact]
