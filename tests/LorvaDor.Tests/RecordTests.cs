@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Threading;
 using SytaVio;
 using SytaVio.Web.MySQL;
 using Xunit;
@@ -92,6 +93,14 @@ namespace LorvaDor.Tests
         public void ProfilePhone()
         {
             RoundTrip(new OPROFILE_PHONE { ID_PROFILE = 2, PHONE = "555", ID_PHONE_TYPE = 3 }, "PHONE", "556");
+
+            // An insert on another thread, as from another request, leaves this thread's LastID.
+            Assert.True(new OPROFILE_PHONE { PHONE = "557" }.insert());
+            int mine = OPROFILE_PHONE.LastID;
+            Thread other = new Thread(() => new OPROFILE_PHONE { PHONE = "558" }.insert());
+            other.Start();
+            other.Join();
+            Assert.Equal(mine, OPROFILE_PHONE.LastID);
         }
 
         [Fact]

@@ -82,7 +82,8 @@ namespace SytaVio.Web.MySQL
 
         /*--------------------------------------------------------------------*/
 
-        /** Stores the last ID inserted for this item */
+        /** Stores the last ID inserted for this item, on each thread its own */
+        [ThreadStatic]
         public static int LastID;
 
         /*--------------------------------------------------------------------*/
