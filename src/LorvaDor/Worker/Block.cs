@@ -22,6 +22,8 @@ namespace LorvaDor.Worker
 
         private bool _isUpdated;
 
+        private int _TitleHeight;
+
         /*--------------------------------------------------------------------*/
 
         public event deleteHandle OnDelete;
@@ -87,7 +89,9 @@ namespace LorvaDor.Worker
 
         private void calculateSize()
         {
-            this.Height = (tDescription.Lines.Length * 16) > lTitle.Height ? tDescription.Lines.Length * 16 : lTitle.Height;
+            // The title stretches with the block, so its first height, as designed, is the least one.
+            if (_TitleHeight == 0) _TitleHeight = lTitle.Height;
+            this.Height = (tDescription.Lines.Length * 16) > _TitleHeight ? tDescription.Lines.Length * 16 : _TitleHeight;
         }
 
         public int Index
