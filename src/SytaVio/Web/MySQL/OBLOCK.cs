@@ -154,7 +154,6 @@ namespace SytaVio.Web.MySQL
         public static List<string[]> select(string elements, string attributes)
         {
             List<string[]> list = new List<string[]>();
-            string[] slist = elements.Split(',');
 
             list = Tools.select(_Table, elements, attributes);
 

@@ -94,9 +94,6 @@ namespace SytaVio.Web.MySQL
     {
 
         List<String[]> list = new List<string[]>();
-        String param = elements;
-        // The split result is never used. Only Tools.select shapes the rows.
-        String[] parray = param.Split(',');
 
         list = Tools.select(_Table, elements, attributes);
         if (list.Count != 0)
@@ -118,7 +115,7 @@ namespace SytaVio.Web.MySQL
     {
 
         // The id is formatted into the WHERE text, so only an Int32 can appear there.
-        return Tools.delete(_Table, String.Format("WHERE id_newsletter={0}", index)); ;
+        return Tools.delete(_Table, String.Format("WHERE id_newsletter={0}", index));
 
     } //delete
 

@@ -76,9 +76,6 @@ namespace SytaVio.Web.MySQL
     {
 
         List<String[]> list = new List<string[]>();
-        String param = elements;
-        // The split result is never read. The rows come from Tools.select alone.
-        String[] parray = param.Split(',');
 
         list = Tools.select(_Table, elements, attributes);
         if (list.Count != 0)
@@ -101,7 +98,7 @@ namespace SytaVio.Web.MySQL
 
         // The id is formatted straight into the WHERE text, so only an Int32 can reach this
         // clause.
-        return Tools.delete(_Table, String.Format("WHERE id_phone_type={0}", index)); ;
+        return Tools.delete(_Table, String.Format("WHERE id_phone_type={0}", index));
 
     } //delete
 

@@ -100,7 +100,6 @@ namespace SytaVio.Web.MySQL
 		/// </summary>
 		public static List<string[]> select( string elements, string attributes ){
 			List<string[]> m = new List<string[]>();
-			string[] s = elements.Split(',');
 			m = Tools.select( _Table, elements, attributes );
 			if( m.Count != 0 )	return m;
 			else	return new List<string[]>();

@@ -47,7 +47,6 @@ namespace SytaVio.Web.MySQL {
 
         public static List<string[]> select(string elements, string attributes) {
             List<string[]> lista = new List<string[]>();
-            string[] arrelements = elements.Split(',');
             lista = Tools.select(_Table, elements, attributes);
             if (lista.Count != 0) return lista;
             else return new List<string[]>();

@@ -66,7 +66,6 @@ namespace SytaVio.Web.MySQL {
         /// </summary>
         public static List<string[]> select(string elements, string attributes) {
             List<string[]> lista = new List<string[]>();
-            string[] arrelements = elements.Split(',');
             lista = Tools.select(_Table, elements, attributes);
             if (lista.Count != 0) return lista;
             else return new List<string[]>();
