@@ -153,9 +153,7 @@ namespace SytaVio.Web.MySQL
 		 */
         public static List<string[]> select(string elements, string attributes)
         {
-            List<string[]> list = new List<string[]>();
-
-            list = Tools.select(_Table, elements, attributes);
+            List<string[]> list = Tools.select(_Table, elements, attributes);
 
             if (list.Count > 0)
                 return list;
@@ -224,9 +222,7 @@ namespace SytaVio.Web.MySQL
          */
         public static OBLOCK getObjectByID(int id)
         {
-            List<OBLOCK> list = new List<OBLOCK>();
-
-            list = process(Tools.select(_Table, string.Format("WHERE {0}={1}", _Key, id)));
+            List<OBLOCK> list = process(Tools.select(_Table, string.Format("WHERE {0}={1}", _Key, id)));
 
             if (list.Count > 0)
                 return list[0];
@@ -243,9 +239,7 @@ namespace SytaVio.Web.MySQL
          */
         public static List<OBLOCK> getObjects(string condition)
         {
-            List<OBLOCK> list = new List<OBLOCK>();
-      
-            list = process(Tools.select(_Table, condition));
+            List<OBLOCK> list = process(Tools.select(_Table, condition));
 
             return list;
         }

@@ -50,8 +50,7 @@ namespace SytaVio.Web.MySQL {
         /// An empty result comes back as a new empty list, never null.
         /// </summary>
         public static List<string[]> select(string elements, string attributes) {
-            List<string[]> lista = new List<string[]>();
-            lista = Tools.select(_Table, elements, attributes);
+            List<string[]> lista = Tools.select(_Table, elements, attributes);
             if (lista.Count != 0) return lista;
             else return new List<string[]>();
 
@@ -91,8 +90,7 @@ namespace SytaVio.Web.MySQL {
         /// Returns the first matching row, or null when none matches.
         /// </summary>
         public static OBLOCK_CATALOG getObjectByID(int id) {
-            List<OBLOCK_CATALOG> lista = new List<OBLOCK_CATALOG>();
-            lista = process(Tools.select(_Table,string.Format("WHERE {0}={1}",_Key,id)));
+            List<OBLOCK_CATALOG> lista = process(Tools.select(_Table,string.Format("WHERE {0}={1}",_Key,id)));
             if (lista.Count != 0) return lista[0];
             else return null;
         }
@@ -102,8 +100,7 @@ namespace SytaVio.Web.MySQL {
         /// keyword.
         /// </summary>
         public static List<OBLOCK_CATALOG> getObjects(string condition) {
-            List<OBLOCK_CATALOG> lista = new List<OBLOCK_CATALOG>();
-            lista = process(Tools.select(_Table,condition));
+            List<OBLOCK_CATALOG> lista = process(Tools.select(_Table,condition));
             return lista;
         }
 

@@ -88,8 +88,7 @@ namespace SytaVio.Web.MySQL
 
         public static List<string[]> select(string elements, string attributes)
         {
-            List<string[]> list = new List<string[]>();
-            list = Tools.select(_Table, elements, attributes);
+            List<string[]> list = Tools.select(_Table, elements, attributes);
             if (list.Count != 0)
                 return list;
             // Never returns null; an empty query result becomes an empty list.
@@ -125,8 +124,7 @@ namespace SytaVio.Web.MySQL
 
         public static OFILE getObjectByID(int id)
         {
-            List<OFILE> list = new List<OFILE>();
-            list = process(Tools.select(_Table, "WHERE " + _Key + "=" + id));
+            List<OFILE> list = process(Tools.select(_Table, "WHERE " + _Key + "=" + id));
             if (list.Count != 0)
                 return list[0];
             // Returns null when no row has this key, so callers must check before using the
@@ -136,8 +134,7 @@ namespace SytaVio.Web.MySQL
 
         public static List<OFILE> getObjects(string condition)
         {
-            List<OFILE> list = new List<OFILE>();
-            list = process(Tools.select(_Table, condition));
+            List<OFILE> list = process(Tools.select(_Table, condition));
             return list;
         }
 

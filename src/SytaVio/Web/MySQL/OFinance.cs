@@ -108,8 +108,7 @@ namespace SytaVio.Web.MySQL
 		//**************************************************
 		public static List<string[]> select(string elements, string attributes)
 		{
-			List<string[]> list = new List<string[]>();
-			list = Tools.select(_Table,elements,attributes);
+			List<string[]> list = Tools.select(_Table,elements,attributes);
 			if(list.Count != 0)
 				return list;
 			else
@@ -160,9 +159,8 @@ namespace SytaVio.Web.MySQL
 		//**************************************************
 		public static OFINANCE getObjectByID(int id)
 		{
-			List<OFINANCE> list = new List<OFINANCE>();
 			// If more than one row matched, only the first is returned; no row gives null.
-			list = process(Tools.select(_Table,string.Format("WHERE {0}={1}", _Key, id)));
+			List<OFINANCE> list = process(Tools.select(_Table,string.Format("WHERE {0}={1}", _Key, id)));
 			if(list.Count!=0)
 				return list[0];
 			else
@@ -176,10 +174,9 @@ namespace SytaVio.Web.MySQL
 		//**************************************************
 		public static List<OFINANCE> getObjects(string condition)
 		{
-			List<OFINANCE> list = new List<OFINANCE>();
 			// The condition string is passed through as written, so it must already be a complete
 			// clause such as "WHERE ...".
-			list = process(Tools.select(_Table,condition));
+			List<OFINANCE> list = process(Tools.select(_Table,condition));
 			return list;
 		}
 

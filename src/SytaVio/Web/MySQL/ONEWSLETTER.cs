@@ -93,9 +93,7 @@ namespace SytaVio.Web.MySQL
     public static List<String[]> select(String elements, String attributes)
     {
 
-        List<String[]> list = new List<string[]>();
-
-        list = Tools.select(_Table, elements, attributes);
+        List<String[]> list = Tools.select(_Table, elements, attributes);
         if (list.Count != 0)
             return list;
         else
@@ -140,9 +138,8 @@ namespace SytaVio.Web.MySQL
     public static ONEWSLETTER getObjectByID(Int32 id)
     {
 
-        List<ONEWSLETTER> list = new List<ONEWSLETTER>();
         // Only the first matching row is kept. When no row matches, the result is null.
-        list = process(Tools.select(_Table, String.Format("WHERE {0}={1}", _Key, id)));
+        List<ONEWSLETTER> list = process(Tools.select(_Table, String.Format("WHERE {0}={1}", _Key, id)));
         if (list.Count != 0)
             return list[0];
         else
@@ -153,10 +150,9 @@ namespace SytaVio.Web.MySQL
     public static List<ONEWSLETTER> getObjects(String condition)
     {
 
-        List<ONEWSLETTER> list = new List<ONEWSLETTER>();
         // The condition goes to Tools.select unchanged, as clause text. When no rows match, an
         // empty list comes back.
-        list = process(Tools.select(_Table, condition));
+        List<ONEWSLETTER> list = process(Tools.select(_Table, condition));
 
         return list;
 

@@ -75,9 +75,7 @@ namespace SytaVio.Web.MySQL
     public static List<String[]> select(String elements, String attributes)
     {
 
-        List<String[]> list = new List<string[]>();
-
-        list = Tools.select(_Table, elements, attributes);
+        List<String[]> list = Tools.select(_Table, elements, attributes);
         if (list.Count != 0)
             return list;
         else
@@ -124,10 +122,9 @@ namespace SytaVio.Web.MySQL
     public static OPHONE_TYPE getObjectByID(Int32 id)
     {
 
-        List<OPHONE_TYPE> list = new List<OPHONE_TYPE>();
         // If more than one row matches, only the first is returned. If none match, the result is
         // null.
-        list = process(Tools.select(_Table, String.Format("WHERE {0}={1}", _Key, id)));
+        List<OPHONE_TYPE> list = process(Tools.select(_Table, String.Format("WHERE {0}={1}", _Key, id)));
         if (list.Count != 0)
             return list[0];
         else
@@ -138,10 +135,9 @@ namespace SytaVio.Web.MySQL
     public static List<OPHONE_TYPE> getObjects(String condition)
     {
 
-        List<OPHONE_TYPE> list = new List<OPHONE_TYPE>();
         // The condition is passed through to Tools.select as raw clause text. An empty result
         // gives an empty list.
-        list = process(Tools.select(_Table, condition));
+        List<OPHONE_TYPE> list = process(Tools.select(_Table, condition));
 
         return list;
 

@@ -99,8 +99,7 @@ namespace SytaVio.Web.MySQL
 		/// back as a new empty list.
 		/// </summary>
 		public static List<string[]> select( string elements, string attributes ){
-			List<string[]> m = new List<string[]>();
-			m = Tools.select( _Table, elements, attributes );
+			List<string[]> m = Tools.select( _Table, elements, attributes );
 			if( m.Count != 0 )	return m;
 			else	return new List<string[]>();
 		}
@@ -132,8 +131,7 @@ namespace SytaVio.Web.MySQL
 		/// Returns only the first matching row, or null when no row has this key.
 		/// </summary>
 		public static OPROFILE getObjectByID(int id){
-			List<OPROFILE> m = new List<OPROFILE>();
-			m = process(Tools.select(_Table, String.Format("WHERE {0}={1}", _Key, id)));
+			List<OPROFILE> m = process(Tools.select(_Table, String.Format("WHERE {0}={1}", _Key, id)));
 			if( m.Count != 0 )	return m[0];
 			else	return null;
 		}
@@ -142,8 +140,7 @@ namespace SytaVio.Web.MySQL
 		/// empty list.
 		/// </summary>
 		public static List<OPROFILE> getObjects(string condition){
-			List<OPROFILE> m = new List<OPROFILE>();
-			m = process(Tools.select(_Table, condition));
+			List<OPROFILE> m = process(Tools.select(_Table, condition));
 			return m;
 		}
 		#endregion

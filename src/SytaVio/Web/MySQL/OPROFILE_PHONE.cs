@@ -121,9 +121,7 @@ namespace SytaVio.Web.MySQL
 		 */
         public static List<string[]> select(string elements, string attributes)
         {
-            List<string[]> list = new List<string[]>();
-
-            list = Tools.select(_Table, elements, attributes);
+            List<string[]> list = Tools.select(_Table, elements, attributes);
 
             if (list.Count > 0)
                 return list;
@@ -192,9 +190,7 @@ namespace SytaVio.Web.MySQL
          */
         public static OPROFILE_PHONE getObjectByID(int id)
         {
-            List<OPROFILE_PHONE> list = new List<OPROFILE_PHONE>();
-
-            list = process(Tools.select(_Table, string.Format("WHERE {0}={1}", _Key, id)));
+            List<OPROFILE_PHONE> list = process(Tools.select(_Table, string.Format("WHERE {0}={1}", _Key, id)));
 
             if (list.Count > 0)
                 return list[0];
@@ -211,9 +207,7 @@ namespace SytaVio.Web.MySQL
          */
         public static List<OPROFILE_PHONE> getObjects(string condition)
         {
-            List<OPROFILE_PHONE> list = new List<OPROFILE_PHONE>();
-      
-            list = process(Tools.select(_Table, condition));
+            List<OPROFILE_PHONE> list = process(Tools.select(_Table, condition));
 
             return list;
         }

@@ -46,8 +46,7 @@ namespace SytaVio.Web.MySQL {
         }
 
         public static List<string[]> select(string elements, string attributes) {
-            List<string[]> lista = new List<string[]>();
-            lista = Tools.select(_Table, elements, attributes);
+            List<string[]> lista = Tools.select(_Table, elements, attributes);
             if (lista.Count != 0) return lista;
             else return new List<string[]>();
 
@@ -86,15 +85,13 @@ namespace SytaVio.Web.MySQL {
         /// Returns null when no role has this id.
         /// </summary>
         public static OROL getObjectByID(int id) {
-            List<OROL> lista = new List<OROL>();
-            lista = process(Tools.select(_Table,string.Format("WHERE {0}={1}",_Key,id)));
+            List<OROL> lista = process(Tools.select(_Table,string.Format("WHERE {0}={1}",_Key,id)));
             if (lista.Count != 0) return lista[0];
             else return null;
         }
 
         public static List<OROL> getObjects(string condition) {
-            List<OROL> lista = new List<OROL>();
-            lista = process(Tools.select(_Table,condition));
+            List<OROL> lista = process(Tools.select(_Table,condition));
             return lista;
         }
 

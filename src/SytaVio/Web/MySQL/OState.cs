@@ -87,8 +87,7 @@ namespace SytaVio.Web.MySQL
 		//**************************************************
 		public static List<string[]> select(string elements, string attributes)
 		{
-			List<string[]> list = new List<string[]>();
-			list = Tools.select(_Table,elements,attributes);
+			List<string[]> list = Tools.select(_Table,elements,attributes);
 			if(list.Count != 0)
 				return list;
 			else
@@ -137,9 +136,8 @@ namespace SytaVio.Web.MySQL
 		//**************************************************
 		public static OSTATE getObjectByID(int id)
 		{
-			List<OSTATE> list = new List<OSTATE>();
 			// Fetches by the key; a missing id gives null, not an empty object.
-			list = process(Tools.select(_Table,string.Format("WHERE {0}={1}", _Key, id)));
+			List<OSTATE> list = process(Tools.select(_Table,string.Format("WHERE {0}={1}", _Key, id)));
 			if(list.Count!=0)
 				return list[0];
 			else
@@ -153,8 +151,7 @@ namespace SytaVio.Web.MySQL
 		//**************************************************
 		public static List<OSTATE> getObjects(string condition)
 		{
-			List<OSTATE> list = new List<OSTATE>();
-			list = process(Tools.select(_Table,condition));
+			List<OSTATE> list = process(Tools.select(_Table,condition));
 			return list;
 		}
 

@@ -65,8 +65,7 @@ namespace SytaVio.Web.MySQL {
         /// Returns Tools.select's rows, or a fresh empty list when there are none.
         /// </summary>
         public static List<string[]> select(string elements, string attributes) {
-            List<string[]> lista = new List<string[]>();
-            lista = Tools.select(_Table, elements, attributes);
+            List<string[]> lista = Tools.select(_Table, elements, attributes);
             if (lista.Count != 0) return lista;
             else return new List<string[]>();
 
@@ -104,8 +103,7 @@ namespace SytaVio.Web.MySQL {
         /// Returns null when no user has this id, so callers must check for it.
         /// </summary>
         public static OUSER getObjectByID(int id) {
-            List<OUSER> lista = new List<OUSER>();
-            lista = process(Tools.select(_Table,string.Format("WHERE {0}={1}",_Key,id)));
+            List<OUSER> lista = process(Tools.select(_Table,string.Format("WHERE {0}={1}",_Key,id)));
             if (lista.Count != 0) return lista[0];
             else return null;
         }
@@ -114,8 +112,7 @@ namespace SytaVio.Web.MySQL {
         /// The condition text must carry its own WHERE keyword, as getObjectByID does.
         /// </summary>
         public static List<OUSER> getObjects(string condition) {
-            List<OUSER> lista = new List<OUSER>();
-            lista = process(Tools.select(_Table,condition));
+            List<OUSER> lista = process(Tools.select(_Table,condition));
             return lista;
         }
 

@@ -131,8 +131,7 @@ namespace SytaVio.Web.MySQL
 		//**************************************************
 		public static List<string[]> select(string elements, string attributes)
 		{
-			List<string[]> list = new List<string[]>();
-			list = Tools.select(_Table,elements,attributes);
+			List<string[]> list = Tools.select(_Table,elements,attributes);
 			// Hands back a fresh empty list when nothing matched, so callers can test Count
 			// without a null check.
 			if(list.Count != 0)
@@ -186,9 +185,8 @@ namespace SytaVio.Web.MySQL
 		//**************************************************
 		public static OWORKER getObjectByID(int id)
 		{
-			List<OWORKER> list = new List<OWORKER>();
 			// Returns null when no row has this id, so callers must check before use.
-			list = process(Tools.select(_Table,string.Format("WHERE {0}={1}", _Key, id)));
+			List<OWORKER> list = process(Tools.select(_Table,string.Format("WHERE {0}={1}", _Key, id)));
 			if(list.Count!=0)
 				return list[0];
 			else
@@ -202,9 +200,8 @@ namespace SytaVio.Web.MySQL
 		//**************************************************
 		public static List<OWORKER> getObjects(string condition)
 		{
-			List<OWORKER> list = new List<OWORKER>();
 			// An empty result gives an empty list, not null.
-			list = process(Tools.select(_Table,condition));
+			List<OWORKER> list = process(Tools.select(_Table,condition));
 			return list;
 		}
 
