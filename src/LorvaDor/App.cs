@@ -82,8 +82,8 @@ namespace LorvaDor
         /// <returns></returns>
         public static string DataPath = Path.Combine(Application.StartupPath, "data");
 
-        public static string User = "demo_user";
-        public static string Password = "PASSWORD_PLACEHOLDER";
+        public static string FtpUser = "demo_user";
+        public static string FtpPassword = "PASSWORD_PLACEHOLDER";
 
         public static string WebUrl = "http://portal.example/data/";
         public static string FtpRoot = "ftp://portal.example/data/";

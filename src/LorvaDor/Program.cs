@@ -23,8 +23,8 @@ namespace LorvaDor
         public static void applySettings()
         {
             App.FtpRoot = ConfigurationManager.AppSettings["FtpRoot"];
-            App.User = ConfigurationManager.AppSettings["FtpUser"];
-            App.Password = ConfigurationManager.AppSettings["FtpPassword"];
+            App.FtpUser = ConfigurationManager.AppSettings["FtpUser"];
+            App.FtpPassword = ConfigurationManager.AppSettings["FtpPassword"];
             Directory.CreateDirectory(App.DataPath);
         }
     }

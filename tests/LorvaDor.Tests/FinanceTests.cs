@@ -98,7 +98,7 @@ namespace LorvaDor.Tests
                 Assert.EndsWith(".txt", doc.FILE_PATH);
                 Assert.InRange(doc.DATE_FINANCE, DateTime.Now.AddMinutes(-1), DateTime.Now);
                 Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(App.DataPath, doc.FILE_PATH)));
-                using (WebClient ftp = new WebClient { Credentials = new NetworkCredential(App.User, App.Password) })
+                using (WebClient ftp = new WebClient { Credentials = new NetworkCredential(App.FtpUser, App.FtpPassword) })
                     Assert.Equal(File.ReadAllBytes(file), ftp.DownloadData(App.FtpRoot + doc.FILE_PATH));
             }
         }

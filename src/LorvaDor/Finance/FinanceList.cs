@@ -118,7 +118,7 @@ namespace LorvaDor.Finance
         {
             try
             {
-                FTPTools.uploadFile(App.FtpRoot + Obj.FILE_PATH, App.User, App.Password, Path.Combine(App.DataPath, Obj.FILE_PATH));
+                FTPTools.uploadFile(App.FtpRoot + Obj.FILE_PATH, App.FtpUser, App.FtpPassword, Path.Combine(App.DataPath, Obj.FILE_PATH));
                 DoneEvent.Set();
             }
             catch
