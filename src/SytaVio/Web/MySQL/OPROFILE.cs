@@ -111,7 +111,7 @@ namespace SytaVio.Web.MySQL
 		/// Deletes by key alone, so a non-existent id simply matches no row.
 		/// </summary>
 		public static bool delete( int index ){
-			  return Tools.delete(_Table, String.Format("WHERE {0}={1}", "id_profile", index));
+			  return Tools.delete(_Table, String.Format("WHERE {0}={1}", _Key, index));
 		}
 		public bool delete(){	return delete( this );	}
 		#endregion
@@ -155,34 +155,34 @@ namespace SytaVio.Web.MySQL
 			List<OPROFILE> r = new List<OPROFILE>();
 			for( int c = 0; c < list.Count; c++){
 				string[] row = list[c];
-				OPROFILE c0 = new OPROFILE();
-				c0.ID_PROFILE = Convert.ToInt32(row[0]);
-				c0.TITLE_NAME = Convert.ToString(row[1]);
-				c0.PROFILE_NAME = Convert.ToString(row[2]);
-				c0.PROFILE_LASTNAME = Convert.ToString(row[3]);
-				c0.JOB_NAME = Convert.ToString(row[4]);
-				c0.JOB_DESCRIPTION = Convert.ToString(row[5]);
-				c0.DESCRIPTION = Convert.ToString(row[6]);
-				c0.CONTACT_NAME = Convert.ToString(row[7]);
-				c0.ADDRESS = Convert.ToString(row[8]);
-				c0.ADDRESS2 = Convert.ToString(row[9]);
+				OPROFILE obj = new OPROFILE();
+				obj.ID_PROFILE = Convert.ToInt32(row[0]);
+				obj.TITLE_NAME = Convert.ToString(row[1]);
+				obj.PROFILE_NAME = Convert.ToString(row[2]);
+				obj.PROFILE_LASTNAME = Convert.ToString(row[3]);
+				obj.JOB_NAME = Convert.ToString(row[4]);
+				obj.JOB_DESCRIPTION = Convert.ToString(row[5]);
+				obj.DESCRIPTION = Convert.ToString(row[6]);
+				obj.CONTACT_NAME = Convert.ToString(row[7]);
+				obj.ADDRESS = Convert.ToString(row[8]);
+				obj.ADDRESS2 = Convert.ToString(row[9]);
 				// Convert.ToInt32 throws FormatException on non-numeric text, which aborts the
 				// whole list, not just this row.
-				c0.ID_CITY = Convert.ToInt32(row[10]);
-				c0.ID_STATE = Convert.ToInt32(row[11]);
-				c0.ID_COUNTRY = Convert.ToInt32(row[12]);
-				c0.SSN = Convert.ToString(row[13]);
-				c0.PERSONALID = Convert.ToString(row[14]);
-				c0.GENDER = Convert.ToInt32(row[15]);
-				c0.URLPAGE = Convert.ToString(row[16]);
-				c0.EMAIL = Convert.ToString(row[17]);
-				c0.BIRTH_PLACE = Convert.ToString(row[18]);
+				obj.ID_CITY = Convert.ToInt32(row[10]);
+				obj.ID_STATE = Convert.ToInt32(row[11]);
+				obj.ID_COUNTRY = Convert.ToInt32(row[12]);
+				obj.SSN = Convert.ToString(row[13]);
+				obj.PERSONALID = Convert.ToString(row[14]);
+				obj.GENDER = Convert.ToInt32(row[15]);
+				obj.URLPAGE = Convert.ToString(row[16]);
+				obj.EMAIL = Convert.ToString(row[17]);
+				obj.BIRTH_PLACE = Convert.ToString(row[18]);
 				// Convert.ToDateTime parses with the current culture, so the date text must be in
 				// a format that culture accepts.
-				c0.BIRTH = Convert.ToDateTime(row[19]);
-				c0.DATESTART = Convert.ToDateTime(row[20]);
-				c0.DATEEND = Convert.ToDateTime(row[21]);
-				r.Add(c0);
+				obj.BIRTH = Convert.ToDateTime(row[19]);
+				obj.DATESTART = Convert.ToDateTime(row[20]);
+				obj.DATEEND = Convert.ToDateTime(row[21]);
+				r.Add(obj);
 			}
 			return r;
 		}
