@@ -33,7 +33,7 @@ namespace SytaVio.Web.MySQL
         private int _ACTIVE;
 
         /// <summary>
-        /// Instance field, not used by any of the code shown here.
+        /// Instance field that no code reads.
         /// </summary>
         public int ObjectID = 3;
         /// <summary>
